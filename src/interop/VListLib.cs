@@ -56,48 +56,72 @@ namespace VlistLib
     }
     
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _DVListEvents_ChangeEventHandler();
     
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _DVListEvents_ClickEventHandler();
     
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _DVListEvents_DblClickEventHandler();
     
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _DVListEvents_GetDataEventHandler(int nIndex);
     
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _DVListEvents_KeyDownEventHandler(ref short KeyCode, short Shift);
     
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _DVListEvents_KeyPressEventHandler(ref short KeyAscii);
     
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _DVListEvents_KeyUpEventHandler(ref short KeyCode, short Shift);
     
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _DVListEvents_MouseDownEventHandler(short Button, short Shift, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_XPOS_PIXELS")] int X, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_YPOS_PIXELS")] int Y);
     
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _DVListEvents_MouseMoveEventHandler(short Button, short Shift, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_XPOS_PIXELS")] int X, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_YPOS_PIXELS")] int Y);
     
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _DVListEvents_MouseUpEventHandler(short Button, short Shift, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_XPOS_PIXELS")] int X, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_YPOS_PIXELS")] int Y);
     
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     public delegate void _DVListEvents_TitleClickEventHandler(short nColumn);
+
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.GuidAttribute("938E66C3-0852-11D3-9441-444553540000")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(ctVListClass))]
+    public interface ctVList : _DVList, _DVListEvents_Event
+    {
+    }
+
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_DVListEvents), typeof(_DVListEvents_EventProvider))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    public interface _DVListEvents_Event
+    {
+        event _DVListEvents_ClickEventHandler Click;
+
+        event _DVListEvents_DblClickEventHandler DblClick;
+
+        event _DVListEvents_MouseMoveEventHandler MouseMove;
+
+        event _DVListEvents_MouseDownEventHandler MouseDown;
+
+        event _DVListEvents_MouseUpEventHandler MouseUp;
+
+        event _DVListEvents_KeyDownEventHandler KeyDown;
+
+        event _DVListEvents_KeyPressEventHandler KeyPress;
+
+        event _DVListEvents_KeyUpEventHandler KeyUp;
+
+        event _DVListEvents_ChangeEventHandler Change;
+
+        event _DVListEvents_GetDataEventHandler GetData;
+
+        event _DVListEvents_TitleClickEventHandler TitleClick;
+    }
 
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.GuidAttribute("938E66C5-0852-11D3-9441-444553540000")]
@@ -190,6 +214,28 @@ namespace VlistLib
         [System.Runtime.InteropServices.DispIdAttribute(-552)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig|System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void AboutBox();
+
+        public virtual extern event _DVListEvents_ClickEventHandler Click;
+
+        public virtual extern event _DVListEvents_DblClickEventHandler DblClick;
+
+        public virtual extern event _DVListEvents_MouseMoveEventHandler MouseMove;
+
+        public virtual extern event _DVListEvents_MouseDownEventHandler MouseDown;
+
+        public virtual extern event _DVListEvents_MouseUpEventHandler MouseUp;
+
+        public virtual extern event _DVListEvents_KeyDownEventHandler KeyDown;
+
+        public virtual extern event _DVListEvents_KeyPressEventHandler KeyPress;
+
+        public virtual extern event _DVListEvents_KeyUpEventHandler KeyUp;
+
+        public virtual extern event _DVListEvents_ChangeEventHandler Change;
+
+        public virtual extern event _DVListEvents_GetDataEventHandler GetData;
+
+        public virtual extern event _DVListEvents_TitleClickEventHandler TitleClick;
     }
 
     public enum enumAlign
