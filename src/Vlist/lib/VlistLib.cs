@@ -109,15 +109,15 @@ namespace VlistLib {
         
         public _DVListEvents_ClickEventHandler m_ClickDelegate;
         
-        public void TitleClick(short a) {
+        public void TitleClick(short nColumn) {
             if ((this.m_TitleClickDelegate != null)) {
-                this.m_TitleClickDelegate(a);
+                this.m_TitleClickDelegate(nColumn);
             }
         }
         
-        public void GetData(int a) {
+        public void GetData(int nIndex) {
             if ((this.m_GetDataDelegate != null)) {
-                this.m_GetDataDelegate(a);
+                this.m_GetDataDelegate(nIndex);
             }
         }
         
@@ -127,39 +127,39 @@ namespace VlistLib {
             }
         }
         
-        public void KeyUp(ref short a, short b) {
+        public void KeyUp(ref short KeyCode, short Shift) {
             if ((this.m_KeyUpDelegate != null)) {
-                this.m_KeyUpDelegate(ref a, b);
+                this.m_KeyUpDelegate(ref KeyCode, Shift);
             }
         }
         
-        public void KeyPress(ref short a) {
+        public void KeyPress(ref short KeyAscii) {
             if ((this.m_KeyPressDelegate != null)) {
-                this.m_KeyPressDelegate(ref a);
+                this.m_KeyPressDelegate(ref KeyAscii);
             }
         }
         
-        public void KeyDown(ref short a, short b) {
+        public void KeyDown(ref short KeyCode, short Shift) {
             if ((this.m_KeyDownDelegate != null)) {
-                this.m_KeyDownDelegate(ref a, b);
+                this.m_KeyDownDelegate(ref KeyCode, Shift);
             }
         }
         
-        public void MouseUp(short a, short b, int c, int d) {
+        public void MouseUp(short Button, short Shift, int X, int Y) {
             if ((this.m_MouseUpDelegate != null)) {
-                this.m_MouseUpDelegate(a, b, c, d);
+                this.m_MouseUpDelegate(Button, Shift, X, Y);
             }
         }
         
-        public void MouseDown(short a, short b, int c, int d) {
+        public void MouseDown(short Button, short Shift, int X, int Y) {
             if ((this.m_MouseDownDelegate != null)) {
-                this.m_MouseDownDelegate(a, b, c, d);
+                this.m_MouseDownDelegate(Button, Shift, X, Y);
             }
         }
         
-        public void MouseMove(short a, short b, int c, int d) {
+        public void MouseMove(short Button, short Shift, int X, int Y) {
             if ((this.m_MouseMoveDelegate != null)) {
-                this.m_MouseMoveDelegate(a, b, c, d);
+                this.m_MouseMoveDelegate(Button, Shift, X, Y);
             }
         }
         
