@@ -206,11 +206,9 @@ namespace VlistLib {
 
         private void Init() {
             Guid IID_Event;
-            UCOMIConnectionPoint tmpConnectionPoint = null;
 
-            IID_Event = new Guid(0x938E66C4, 0x0852, 0x11D3, 0x94, 0x41, 0x44, 0x45, 0x53, 0x54, 0x00, 0x00);
-            m_ConnectionPointContainer.FindConnectionPoint(ref IID_Event, out tmpConnectionPoint);
-            m_ConnectionPoint = (UCOMIConnectionPoint)tmpConnectionPoint;
+            IID_Event = typeof(_DVListEvents).GUID;
+            m_ConnectionPointContainer.FindConnectionPoint(ref IID_Event, out m_ConnectionPoint);
 
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
