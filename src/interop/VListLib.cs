@@ -5,8 +5,8 @@ namespace VlistLib
     
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.GuidAttribute("938E66C4-0852-11D3-9441-444553540000")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4096)))]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(2)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DVListEvents
     {
         
@@ -97,7 +97,7 @@ namespace VlistLib
 
     [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_DVListEvents), typeof(_DVListEvents_EventProvider))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public interface _DVListEvents_Event
     {
         event _DVListEvents_ClickEventHandler Click;
@@ -125,8 +125,8 @@ namespace VlistLib
 
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.GuidAttribute("938E66C5-0852-11D3-9441-444553540000")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(6)))]
-    [System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute((System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate | System.Runtime.InteropServices.TypeLibTypeFlags.FLicensed))]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfaces("VlistLib._DVListEvents\0\0")]
     public class ctVListClass : _DVList, ctVList, _DVListEvents_Event
     {

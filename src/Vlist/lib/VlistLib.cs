@@ -6,8 +6,8 @@ namespace VlistLib {
     using IEnumerator = System.Collections.IEnumerator;
 
 
-    [TypeLibType(((short)(TypeLibTypeFlags.FHidden |
-                          TypeLibTypeFlags.FDispatchable))),
+    [TypeLibType((TypeLibTypeFlags.FHidden |
+                  TypeLibTypeFlags.FDispatchable)),
      ComImport(),
      Guid("938E66C3-0852-11D3-9441-444553540000"),
      InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
